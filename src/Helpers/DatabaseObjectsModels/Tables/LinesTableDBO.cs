@@ -1,0 +1,30 @@
+namespace C4Importer.Helpers.DatabaseObjectsModels.Tables
+{
+    using System.Collections.Generic;
+    using C4Importer.Helpers.DatabaseObjectsModels.Records;
+    using C4Importer.Providers.Paradox;
+
+    public class LinesTableDBO
+    {
+        public List<LineDBO> Lines { get; }
+
+        /// <summary>
+        /// With a null table, Lines stays null. Every row is loaded, and the callers filter by
+        /// panel themselves.
+        /// </summary>
+        public LinesTableDBO(ParadoxTable panelsParadoxTable)
+        {
+            if (panelsParadoxTable == null)
+            {
+                return;
+            }
+
+            Lines = new List<LineDBO>();
+
+            foreach (var lineRecords in panelsParadoxTable.Enumerate())
+            {
+                Lines.Add(new LineDBO(lineRecords));
+            }
+        }
+    }
+}

@@ -1,0 +1,134 @@
+using System;
+using System.Linq;
+using System.IO;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace C4Importer.Mapping
+{
+    /// <summary>
+    /// These are lookups over the mapping file. InitializeMappingConfiguration must run first, or
+    /// every method fails on a null C4DeviceMapping.
+    /// </summary>
+    static class Comparator
+    {
+        public static XmlModels.Config C4DeviceMapping;
+
+        public static void InitializeMappingConfiguration() {
+            var serial = new System.Xml.Serialization.XmlSerializer(typeof(XmlModels.Config));
+            var reader = new StreamReader(Settings.Default.MappingConfigurationFile);    
+            // Every GUID string in the mapping file is later passed to Guid.Parse, so a malformed
+            // one throws FormatException at lookup time, not here.
+            C4DeviceMapping = (XmlModels.Config)serial.Deserialize(reader);
+            reader.Close();
+        }
+
+        /// <summary>
+        /// Entries are scanned in file order and the first Name match wins, so a duplicate Name
+        /// later in the file is never used.
+        /// </summary>
+        public static Guid GetCategory(string c4Device)
+        {
+            foreach (C4Importer.Mapping.XmlModels.ConfigC4Device device in C4DeviceMapping.C4Device)
+            {
+                if (device.Name == c4Device)
+                {
+                    return Guid.Parse(device.C4DeviceGuid);
+                }
+            }
+
+            return Guid.Parse("e0d60eeb-2e71-4a4e-a645-853b279d43e8"); // unknown category 
+        }
+
+        public static Guid GetC4CategoryByDeviceName(string DeviceName)
+        {
+            foreach (C4Importer.Mapping.XmlModels.ConfigC4Device device in C4DeviceMapping.C4Device)
+            {
+                 // The first entry with any UTCDevice of this name wins. Duplicates across entries
+                 // resolve by file order.
+                 if (device.UTCDevice.Any(Device => Device.Name == DeviceName))
+                 {
+                     return Guid.Parse(device.C4DeviceGuid);
+                 }
+            }
+
+            return Guid.Parse("e0d60eeb-2e71-4a4e-a645-853b279d43e8");
+        }
+
+
+        public static Guid GetC4CategoryByTypeCode(string TypeCode)
+        {
+            foreach (C4Importer.Mapping.XmlModels.ConfigC4Device device in C4DeviceMapping.C4Device)
+            {
+                // An empty TypeCode never matches, even against an entry whose ProductCode is
+                // empty, so it always gets the fallback category.
+                if (device.UTCDevice.Any(Device => Device.ProductCode == TypeCode) && TypeCode != string.Empty)
+                {
+                    return Guid.Parse(device.C4DeviceGuid);
+                }
+            }
+
+            return Guid.Parse("e0d60eeb-2e71-4a4e-a645-853b279d43e8");
+        }
+
+        public static Guid GetTypeGuid(string c4Device)
+        {
+            foreach (C4Importer.Mapping.XmlModels.ConfigC4Device device in C4DeviceMapping.C4Device)
+            {
+                if (device.Name == c4Device)
+                {
+                    return Guid.Parse(device.DriverGuid);
+                }
+            }
+
+            // This fallback driver GUID is repeated in three methods and in GetTypeGuidByTypeCode;
+            // keep them the same.
+            return Guid.Parse("248D590A-10DE-411F-B3B5-2D9EBF6AB178");
+
+        }
+
+        public static Guid GetTypeGuidByDeviceName(string DeviceName)
+        {
+            foreach (C4Importer.Mapping.XmlModels.ConfigC4Device device in C4DeviceMapping.C4Device)
+            {
+                if (device.UTCDevice.Any(Device => Device.Name == DeviceName))
+                {
+                    return Guid.Parse(device.DriverGuid);
+                }
+            }
+
+            return Guid.Parse("248D590A-10DE-411F-B3B5-2D9EBF6AB178");
+        }
+
+
+        public static Guid GetTypeGuidByTypeCode(string TypeCode)
+        {
+            foreach (C4Importer.Mapping.XmlModels.ConfigC4Device device in C4DeviceMapping.C4Device)
+            {
+                // As with the category lookup, an empty TypeCode always falls through to the
+                // fallback driver.
+                if (device.UTCDevice.Any(Device => Device.ProductCode == TypeCode) && TypeCode!=string.Empty)
+                {
+                    return Guid.Parse(device.DriverGuid);
+                }
+            }
+
+            return Guid.Parse("248D590A-10DE-411F-B3B5-2D9EBF6AB178");
+        }
+
+        public static string GetC4DeviceNameByTypeCode(string TypeCode)
+        {
+            foreach (C4Importer.Mapping.XmlModels.ConfigC4Device device in C4DeviceMapping.C4Device)
+            {
+                if (device.UTCDevice.Any(Device => Device.ProductCode == TypeCode) && TypeCode != string.Empty)
+                {
+                    return device.Name;
+                }
+            }
+
+            // Callers get an empty string, not null, when no entry matches.
+            return string.Empty;
+        }
+
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+
+namespace C4Importer.Providers.Paradox
+{
+	public class ParadoxTable : ParadoxFile
+	{
+		public readonly ParadoxPrimaryKey PrimaryKeyIndex;
+		private readonly ParadoxBlobFile BlobFile;
+
+        public ParadoxTable(string dbPath, string tableName) : base(Path.Combine(dbPath, tableName + ".db"))
+		{
+			// The pattern also matches other tables whose names start with tableName, such as
+			// ORDERS2 for ORDERS.
+			var files = Directory.GetFiles(dbPath, tableName + "*.*");
+
+			foreach (var extension in files)
+			{
+				if (Path.GetFileName(extension) == tableName + ".db")
+					continue;
+
+				// Also accepts names like ORDERS.PX.001, where .PX comes before a further
+				// extension.
+				if (Path.GetFileNameWithoutExtension(extension).EndsWith(".PX", StringComparison.InvariantCultureIgnoreCase) ||
+					Path.GetExtension(extension).Equals(".PX", StringComparison.InvariantCultureIgnoreCase))
+				{
+					PrimaryKeyIndex = new ParadoxPrimaryKey(this, extension);
+					break;
+				}
+				else
+				{
+					if (Path.GetFileNameWithoutExtension(extension).EndsWith(".MB", StringComparison.InvariantCultureIgnoreCase) ||
+					Path.GetExtension(extension).Equals(".MB", StringComparison.InvariantCultureIgnoreCase))
+						BlobFile = new ParadoxBlobFile(extension);
+				}
+			}
+		}
+
+		internal override byte[] ReadBlob(byte[] blobInfo)
+		{
+			// With no .MB file, blob reads fall back to the base class.
+			if (BlobFile == null)
+				return base.ReadBlob(blobInfo);
+			else
+				return BlobFile.ReadBlob(blobInfo);
+		}
+
+		public override void Dispose()
+		{
+			base.Dispose();
+			// Either companion file may be absent, leaving its field null.
+			if (PrimaryKeyIndex != null)
+			{
+				PrimaryKeyIndex.Dispose();
+			}
+			if (BlobFile != null)
+				BlobFile.Dispose();
+		}
+
+	}
+}
