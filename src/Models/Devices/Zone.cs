@@ -33,6 +33,7 @@ namespace C4Importer.Models.Devices
             Category = Comparator.GetCategory("Zone");
             Type = Comparator.GetTypeGuid("Zone");
             PanelNumber = panelNumber;
+            Description = description;
             // HardwareAddress and PanelNumber must be set before naming, because the Zones table
             // lookup uses both. The Zones table is read even for Firebird imports.
             DeviceName = SetNameToZone();

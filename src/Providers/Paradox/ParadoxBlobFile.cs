@@ -33,7 +33,8 @@ namespace C4Importer.Providers.Paradox
 
         /// <summary>
         /// blobInfo must hold at least 10 bytes. The location is read at offset 0, the length at 4
-        /// and a short at 8.
+        /// and a short at 8. Only a blob in a block of its own is read: its 9-byte header holds the
+        /// block type, the number of 4 KB chunks, the blob length and the modification number.
         /// </summary>
         public byte[] ReadBlob(byte[] blobInfo)
         {
@@ -42,7 +43,7 @@ namespace C4Importer.Providers.Paradox
             uint physicalLocation = blobLocation & 0xFFFFFF00;
 
             int blobLength = BitConverter.ToInt32(blobInfo, 4);
-            int blobHeaderSize = 2 + 1 + 3 + 4;
+            int blobHeaderSize = 1 + 2 + 4 + 2;
             short modCount = BitConverter.ToInt16(blobInfo, 8);
 
             // A zero or negative length returns null without touching the stream.

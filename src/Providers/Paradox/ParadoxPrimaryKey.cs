@@ -1,0 +1,15 @@
+namespace C4Importer.Providers.Paradox
+{
+    /// <summary>
+    /// The primary index (.PX file) of a table, itself a Paradox file.
+    /// </summary>
+    public class ParadoxPrimaryKey : ParadoxFile
+    {
+        private readonly ParadoxTable table;
+
+        public ParadoxPrimaryKey(ParadoxTable table, string fileName) : base(fileName)
+        {
+            this.table = table;
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using C4Importer.Enumerations;
+using C4Importer.Models.Devices;
+using Xunit;
+
+namespace C4Importer.Tests
+{
+    public class PlannerImportTests
+    {
+        public PlannerImportTests()
+        {
+            Sample.Import(Source.Planner);
+        }
+
+        [Fact]
+        public void BuildsTheTreeOfTheSampleProject()
+        {
+            // Zone 0 keeps one of the two inputs at address 1, and the output onto the sounder
+            // 1003 is left out of zone 3.
+            Assert.Equal(string.Join("\n",
+                "BusController",
+                "  Main building",
+                "    Line 001",
+                "    Line 002",
+                "    Zone 000",
+                "      1001: Corridor 2251",
+                "      2016: Hall 2251",
+                "      Input: Panel 1 Fault inputs 001: Door contact",
+                "      Input: Panel 1 Point: 6002",
+                "    Output: Panel 1 Relay outputs 001: Fire brigade relay",
+                "    Zone 003: Staircase",
+                "      1002: Stairs 2253",
+                "        Output: Panel 1 Point: 1002",
+                "      1003: Stairs sounder 2260",
+                "      Input: Panel 1 Point: 1002",
+                "    Zone 004: Kitchen area",
+                "      2015: Kitchen 2252",
+                "      Input: Panel 1 Point: 2015",
+                "    Panel 1 Control Node 001",
+                "  Unnamed Panel 2",
+                "    Line 001",
+                "    Zone 000",
+                "      1002: Entrance 2251",
+                "    Zone 001: Store room",
+                "      1001: Store 2251"), Sample.Tree());
+        }
+
+        [Fact]
+        public void AnInputOnALoopThatDoesNotExistIsDarkRed()
+        {
+            var inputs = Configurator.GetNodes().OfType<InputDevice>().ToList();
+
+            Assert.Equal(new[] { "Input: Panel 1 Point: 6002" }, inputs.Where(x => !x.isValid).Select(x => x.DeviceName));
+            Assert.Equal(Color.DarkRed, inputs.Single(x => !x.isValid).TreeNode.ForeColor);
+            Assert.All(inputs.Where(x => x.isValid), x => Assert.NotEqual(Color.DarkRed, x.TreeNode.ForeColor));
+        }
+
+        [Fact]
+        public void AGatewayPanelGetsItsCategoryTypeAddressAndPassword()
+        {
+            Settings.Default.Password = "secret";
+            var panel = Configurator.BusController.Panels[0];
+
+            panel.SetPanelAsGateway();
+
+            Assert.Equal(Guid.Parse("10000000-0000-0000-0000-000000000003"), panel.Category);
+            Assert.Equal(Guid.Parse("20000000-0000-0000-0000-000000000003"), panel.Type);
+            Assert.Equal("0.0.0.1", panel.FullHardwareAddress);
+            Assert.Equal("secret", panel.Password);
+        }
+    }
+}
