@@ -31,6 +31,7 @@ namespace C4Importer.UserControls
                 byId[node.Parent].TreeNode.Nodes.Add(node.TreeNode);
             }
             treeView.ExpandAll();
+            treeView.Nodes[0].EnsureVisible();
         }
 
         private void gatewayButton_Click(object sender, EventArgs e)
