@@ -45,8 +45,17 @@ namespace C4Importer.UserControls
             Settings.Default.PlannerProjectPath = projectPathTextBox.Text;
             Settings.Default.PlannerInstallationPath = installationPathTextBox.Text;
             Settings.Default.Save();
+            // The import runs first, so that when it fails the folders can be put right here.
+            try
+            {
+                ViewManager.TreeViewControl.LoadTree();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Import failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             ViewManager.GetNextControl(UserControlsEnum.TreeViewControl);
-            ViewManager.TreeViewControl.LoadTree();
         }
     }
 }

@@ -36,7 +36,7 @@ namespace C4Importer.UserControls
 
         private void gatewayButton_Click(object sender, EventArgs e)
         {
-            var panel = Configurator.BusController?.Panels.Find(x => x.TreeNode == treeView.SelectedNode);
+            var panel = Configurator.BusController.Panels.Find(x => x.TreeNode == treeView.SelectedNode);
             if (panel != null && !panel.IsGateway)
             {
                 panel.SetPanelAsGateway();
