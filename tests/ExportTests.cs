@@ -28,7 +28,7 @@ namespace C4Importer.Tests
             var names = devices.ToDictionary(d => (string)d.Attribute("Id"), d => d.Nodes().OfType<XText>().Single().Value);
             Dictionary<string, string> Properties(string name) => properties[names.Single(n => n.Value == name).Key];
 
-            Assert.Equal(24, count);
+            Assert.Equal(26, count);
             Assert.Equal(count, devices.Count);
             Assert.DoesNotContain("Input: Panel 1 Point: 6002", names.Values);
             Assert.Equal("BusController", names.Values.First());

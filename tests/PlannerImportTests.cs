@@ -17,8 +17,8 @@ namespace C4Importer.Tests
         [Fact]
         public void BuildsTheTreeOfTheSampleProject()
         {
-            // Zone 0 keeps one of the two inputs at address 1, and the output onto the sounder
-            // 1003 is left out of zone 3.
+            // Zone 0 keeps one of the two inputs at address 1, the output onto the sounder 1003 is
+            // left out of zone 3, and the input 2015, held by zones 4 and 5, stands once.
             Assert.Equal(string.Join("\n",
                 "BusController",
                 "  Main building",
@@ -37,7 +37,9 @@ namespace C4Importer.Tests
                 "      Input: Panel 1 Point: 1002",
                 "    Zone 004: Kitchen area",
                 "      2015: Kitchen 2252",
+                "    Zone 005: Ground floor",
                 "      Input: Panel 1 Point: 2015",
+                "      2015: Kitchen annex 2252",
                 "    Panel 1 Control Node 001",
                 "  Unnamed Panel 2",
                 "    Line 001",
