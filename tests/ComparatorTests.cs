@@ -11,7 +11,7 @@ namespace C4Importer.Tests
 
         public ComparatorTests()
         {
-            Settings.Default.MappingConfigurationFile = System.IO.Path.Combine(TestData.Folder, "mapping.xml");
+            Settings.Default.MappingConfigurationFile = TestData.MappingFile;
             Comparator.InitializeMappingConfiguration();
         }
 

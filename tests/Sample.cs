@@ -13,7 +13,7 @@ namespace C4Importer.Tests
         {
             Settings.Default.PlannerProjectPath = TestData.Out("project");
             Settings.Default.PlannerInstallationPath = TestData.Out("installation");
-            Settings.Default.MappingConfigurationFile = System.IO.Path.Combine(TestData.Folder, "mapping.xml");
+            Settings.Default.MappingConfigurationFile = TestData.MappingFile;
             Settings.Default.FbConnectionString = System.Environment.GetEnvironmentVariable("C4IMPORTER_FB");
             Configurator.Import(source);
         }

@@ -13,6 +13,8 @@ namespace C4Importer.Tests
     {
         public static readonly string Folder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "data"));
 
+        public static readonly string MappingFile = Path.Combine(Folder, "mapping.xml");
+
         public static string Out(string name)
         {
             return Path.Combine(Folder, "out", name);

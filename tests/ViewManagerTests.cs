@@ -21,7 +21,7 @@ namespace C4Importer.Tests
                 Assert.Equal("StartControl", ViewManager.MainPanel.Controls[0].Name);
                 ViewManager.PlannerControl.Controls["projectPathTextBox"].Text = TestData.Out("project");
                 ViewManager.PlannerControl.Controls["installationPathTextBox"].Text = TestData.Out("installation");
-                ViewManager.SettingsControl.Controls["mappingFileTextBox"].Text = TestData.Folder + "/mapping.xml";
+                ViewManager.SettingsControl.Controls["mappingFileTextBox"].Text = TestData.MappingFile;
 
                 Assert.Equal("AboutControl", Click(ViewManager.StartControl, "aboutButton"));
                 Assert.Equal("StartControl", Click(ViewManager.AboutControl, "backButton"));

@@ -39,7 +39,7 @@ namespace C4Importer.Providers.Paradox
                     return (short)(ReadBigEndian(field) ^ 0x8000);
                 case ParadoxFieldTypes.Long:
                 case ParadoxFieldTypes.AutoInc:
-                    return (int)(ReadBigEndian(field) ^ 0x80000000);
+                    return ReadLong(field);
                 case ParadoxFieldTypes.Number:
                 case ParadoxFieldTypes.Currency:
                     return ReadDouble(field);
@@ -47,10 +47,10 @@ namespace C4Importer.Providers.Paradox
                     return (field[0] & 0x7F) != 0;
                 case ParadoxFieldTypes.Date:
                     // Days counted from 1 January of year 1, which is day 1.
-                    return new DateTime(1, 1, 1).AddDays((int)(ReadBigEndian(field) ^ 0x80000000) - 1);
+                    return new DateTime(1, 1, 1).AddDays(ReadLong(field) - 1);
                 case ParadoxFieldTypes.Time:
                     // Milliseconds since midnight.
-                    return TimeSpan.FromMilliseconds((int)(ReadBigEndian(field) ^ 0x80000000));
+                    return TimeSpan.FromMilliseconds(ReadLong(field));
                 case ParadoxFieldTypes.Timestamp:
                     // Milliseconds counted from the same day 1 as dates.
                     return new DateTime(1, 1, 1).AddMilliseconds(ReadDouble(field)).AddDays(-1);
@@ -107,6 +107,14 @@ namespace C4Importer.Providers.Paradox
                 value = (value << 8) | b;
             }
             return value;
+        }
+
+        /// <summary>
+        /// Whole numbers are stored big-endian with the sign bit flipped.
+        /// </summary>
+        private static int ReadLong(byte[] field)
+        {
+            return (int)(ReadBigEndian(field) ^ 0x80000000);
         }
 
         /// <summary>
