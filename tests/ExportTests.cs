@@ -28,9 +28,10 @@ namespace C4Importer.Tests
             var names = devices.ToDictionary(d => (string)d.Attribute("Id"), d => d.Nodes().OfType<XText>().Single().Value);
             Dictionary<string, string> Properties(string name) => properties[names.Single(n => n.Value == name).Key];
 
-            Assert.Equal(26, count);
+            Assert.Equal(32, count);
             Assert.Equal(count, devices.Count);
             Assert.DoesNotContain("Input: Panel 1 Point: 6002", names.Values);
+            Assert.DoesNotContain("Output: Panel 9 Point: 1001", names.Values);
             Assert.Equal("BusController", names.Values.First());
             Assert.All(devices.Skip(1), d => Assert.Contains((string)d.Attribute("Parent"), names.Keys));
             Assert.All(devices, d => Assert.All(new[] { "Type", "Cat", "HWA" }, a => Assert.NotNull(d.Attribute(a))));

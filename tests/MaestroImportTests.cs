@@ -11,7 +11,8 @@ namespace C4Importer.Tests
             Sample.Import(Source.Maestro);
 
             // The row with an empty type number gives no device; D5 has no description and is
-            // named from the Device table; zone 6 has no group 11 row.
+            // named from the Device table; zone 6 has no group 11 row; the device with no tag is
+            // named by its description.
             Assert.Equal(string.Join("\n",
                 "BusController",
                 "  P1: Main building",
@@ -29,7 +30,8 @@ namespace C4Importer.Tests
                 "    Zone 000",
                 "      S1: Hall sounder 2260",
                 "    Zone 007",
-                "      D6: Store 2251"), Sample.Tree());
+                "      D6: Store 2251",
+                "      Back door 2253"), Sample.Tree());
             Assert.Equal("Ground floor", Configurator.BusController.Panels[0].Zones[1].Description);
         }
     }

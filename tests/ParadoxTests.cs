@@ -36,6 +36,7 @@ namespace C4Importer.Tests
             var plain = new ParadoxTable(TestData.Out("paradox"), "Kinds");
 
             Assert.NotNull(keyed.PrimaryKeyIndex);
+            Assert.Null(plain.PrimaryKeyIndex);
             Assert.Equal(plain.Enumerate().Select(r => r.DataValues), keyed.Enumerate().Select(r => r.DataValues));
         }
     }

@@ -16,11 +16,12 @@ namespace C4Importer.Mapping
 
         public static void InitializeMappingConfiguration() {
             var serial = new System.Xml.Serialization.XmlSerializer(typeof(XmlModels.Config));
-            var reader = new StreamReader(Settings.Default.MappingConfigurationFile);    
-            // Every GUID string in the mapping file is later passed to Guid.Parse, so a malformed
-            // one throws FormatException at lookup time, not here.
-            C4DeviceMapping = (XmlModels.Config)serial.Deserialize(reader);
-            reader.Close();
+            using (var reader = new StreamReader(Settings.Default.MappingConfigurationFile))
+            {
+                // Every GUID string in the mapping file is later passed to Guid.Parse, so a
+                // malformed one throws FormatException at lookup time, not here.
+                C4DeviceMapping = (XmlModels.Config)serial.Deserialize(reader);
+            }
         }
 
         /// <summary>
@@ -60,9 +61,9 @@ namespace C4Importer.Mapping
         {
             foreach (C4Importer.Mapping.XmlModels.ConfigC4Device device in C4DeviceMapping.C4Device)
             {
-                // An empty TypeCode never matches, even against an entry whose ProductCode is
-                // empty, so it always gets the fallback category.
-                if (device.UTCDevice.Any(Device => Device.ProductCode == TypeCode) && TypeCode != string.Empty)
+                // A null or empty TypeCode never matches, even against an entry whose ProductCode
+                // is missing or empty, so it always gets the fallback category.
+                if (device.UTCDevice.Any(Device => Device.ProductCode == TypeCode) && !string.IsNullOrEmpty(TypeCode))
                 {
                     return Guid.Parse(device.C4DeviceGuid);
                 }
@@ -105,9 +106,9 @@ namespace C4Importer.Mapping
         {
             foreach (C4Importer.Mapping.XmlModels.ConfigC4Device device in C4DeviceMapping.C4Device)
             {
-                // As with the category lookup, an empty TypeCode always falls through to the
-                // fallback driver.
-                if (device.UTCDevice.Any(Device => Device.ProductCode == TypeCode) && TypeCode!=string.Empty)
+                // As with the category lookup, a null or empty TypeCode always falls through to
+                // the fallback driver.
+                if (device.UTCDevice.Any(Device => Device.ProductCode == TypeCode) && !string.IsNullOrEmpty(TypeCode))
                 {
                     return Guid.Parse(device.DriverGuid);
                 }
@@ -120,7 +121,7 @@ namespace C4Importer.Mapping
         {
             foreach (C4Importer.Mapping.XmlModels.ConfigC4Device device in C4DeviceMapping.C4Device)
             {
-                if (device.UTCDevice.Any(Device => Device.ProductCode == TypeCode) && TypeCode != string.Empty)
+                if (device.UTCDevice.Any(Device => Device.ProductCode == TypeCode) && !string.IsNullOrEmpty(TypeCode))
                 {
                     return device.Name;
                 }

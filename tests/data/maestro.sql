@@ -25,4 +25,5 @@ INSERT INTO Tag VALUES (1, 0, 11, 5, 0, 'Ground floor', 'Z5');
 INSERT INTO Tag VALUES (2, 103, 1, 0, 1, 'Hall sounder', 'S1');
 INSERT INTO Tag VALUES (2, 100, 1, 7, 2, 'Store', 'D6');
 INSERT INTO Tag VALUES (2, 0, 11, 7, 0, 'Storage', 'Z7');
+INSERT INTO Tag VALUES (2, 102, 1, 7, 4, 'Back door', '');
 COMMIT;

@@ -51,8 +51,8 @@ namespace C4Importer.Models.Devices
             // The display number is line times 1000 plus address, for example line 2 and address
             // 15 give "2015".
             DeviceName = (lineNumber * 1000 + hardwareAddress) + ": " + description + " " + TypeCode;
-            // A null TypeCode also passes this test, so the type code lookups receive null.
-            if (TypeCode != string.Empty)
+            // Without a type code, null or empty, the device is classified by its name.
+            if (!string.IsNullOrEmpty(TypeCode))
             {
                 Category = Comparator.GetC4CategoryByTypeCode(TypeCode);
                 Type = Comparator.GetTypeGuidByTypeCode(TypeCode);
@@ -96,7 +96,7 @@ namespace C4Importer.Models.Devices
         private string SetNameWithTag(string tagName, string deviceName, string typeCode)
         {
             string name = string.Empty;
-            // Without a tag the name starts empty and the device name is left out.
+            // Without a tag the name starts with the device name alone.
             if (!string.IsNullOrEmpty(tagName))
             {
                 name = tagName;
@@ -104,6 +104,10 @@ namespace C4Importer.Models.Devices
                 {
                     name += ": " + deviceName;
                 }
+            }
+            else
+            {
+                name = deviceName;
             }
             // The type code is appended only when the device name does not already contain it.
             if (!deviceName.Contains(typeCode))

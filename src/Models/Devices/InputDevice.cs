@@ -85,10 +85,9 @@ namespace C4Importer.Models.Devices
             }
             else
             {
-                // When SourcePanel is missing, panel is null here and the Lines lookup throws
-                // instead of marking the input invalid.
+                // A missing SourcePanel leaves line null, which marks the input invalid.
                 Panel panel = Configurator.BusController.Panels.Find(x => x.PanelNumber == SourcePanel);
-                Line line = panel.Lines.Find(x => x.LoopAddress == InputGroup);
+                Line line = panel?.Lines.Find(x => x.LoopAddress == InputGroup);
                 if (line == null)
                 {
                     TreeNode.ForeColor = Color.DarkRed;
@@ -144,6 +143,12 @@ namespace C4Importer.Models.Devices
                     } 
                 }
 
+                // Without a LineText row the SysNames names are appended to the default name.
+                if (DeviceName == null)
+                {
+                    SetDefaultName();
+                }
+
                 //look in SysNames for names of spesific Inputs
                 ParadoxTable sysNamesTable = new ParadoxTable(Settings.Default.PlannerInstallationPath, "SysNames");
                 foreach (ParadoxRecord record in sysNamesTable.Enumerate())
@@ -152,17 +157,11 @@ namespace C4Importer.Models.Devices
                     // already contains it.
                     if (Convert.ToInt32(record.DataValues[2]) == InputGroup && Convert.ToInt32(record.DataValues[3]) == HardwareAddress && Convert.ToString(record.DataValues[1]) == PanelType)
                     {
-                        // DeviceName is still null here when no LineText row matched, and Contains
-                        // then throws before the default name below is reached.
                         if(!DeviceName.Contains(record.DataValues[4].ToString()))
                         {
                             DeviceName += ": " + record.DataValues[4].ToString();
                         }
                     }
-                }
-                if (DeviceName == null)
-                {
-                    SetDefaultName();
                 }
 
             }

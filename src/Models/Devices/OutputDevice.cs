@@ -96,10 +96,9 @@ namespace C4Importer.Models.Devices
             }
             else
             {
-                // When TargetPanel is missing, panel is null here and the Lines lookup throws
-                // instead of marking the output invalid.
+                // A missing TargetPanel leaves line null, which marks the output invalid.
                 Panel panel = Configurator.BusController.Panels.Find(x => x.PanelNumber == TargetPanel);
-                Line line = panel.Lines.Find(x => x.LoopAddress == OutputGroup);
+                Line line = panel?.Lines.Find(x => x.LoopAddress == OutputGroup);
                 if (line == null)
                 {
                     TreeNode.ForeColor = Color.DarkRed;
@@ -142,22 +141,22 @@ namespace C4Importer.Models.Devices
                 break;
             }
 
+            // Without a LineText row the SysNames names are appended to the default name.
+            if (DeviceName == null)
+            {
+                DeviceName = "Output: " + typeof(OutputDevice).Name + " " + HardwareAddress.ToString("000");
+            }
+
             //look in SysNames for names of spesific Inputs
             SysNamesTableDBO sysNamesTable = new SysNamesTableDBO(new ParadoxTable(Settings.Default.PlannerInstallationPath, "SysNames"));
 
             var sysNameRecords = sysNamesTable.SysNameRecords.FindAll(sysName => sysName.AddrGroup == OutputGroup && sysName.Address == HardwareAddress && sysName.PanelFamily == PanelType);
             foreach (SysNameDBO neames in sysNameRecords)
             {
-                // DeviceName is null here when no LineText row matched, so Contains throws before
-                // the fallback name is set.
                 if (!DeviceName.Contains(neames.Name))
                 {
                     DeviceName += ": " + neames.Name;
                 }
-            }
-            if (DeviceName == null)
-            {
-                DeviceName = "Output: " + typeof(OutputDevice).Name + " " + HardwareAddress.ToString("000");
             }
         }
 

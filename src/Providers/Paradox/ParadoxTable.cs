@@ -10,9 +10,8 @@ namespace C4Importer.Providers.Paradox
 
         public ParadoxTable(string dbPath, string tableName) : base(Path.Combine(dbPath, tableName + ".db"))
 		{
-			// The pattern also matches other tables whose names start with tableName, such as
-			// ORDERS2 for ORDERS.
-			var files = Directory.GetFiles(dbPath, tableName + "*.*");
+			// Only this table's own files, such as ORDERS.PX for ORDERS, and not those of ORDERS2.
+			var files = Directory.GetFiles(dbPath, tableName + ".*");
 
 			foreach (var extension in files)
 			{
@@ -25,7 +24,7 @@ namespace C4Importer.Providers.Paradox
 					Path.GetExtension(extension).Equals(".PX", StringComparison.InvariantCultureIgnoreCase))
 				{
 					PrimaryKeyIndex = new ParadoxPrimaryKey(this, extension);
-					break;
+					continue;
 				}
 				else
 				{

@@ -19,9 +19,7 @@ namespace C4Importer.Helpers.DatabaseObjectsModels.Records
         {
             this.DeviceIndex = paradoxRecord.DataValues[0] != DBNull.Value ? Convert.ToInt16(paradoxRecord.DataValues[0]) : (short) 0;
             this.DeviceName = paradoxRecord.DataValues[1] != DBNull.Value ? Convert.ToString(paradoxRecord.DataValues[1]) : string.Empty;
-            // Read as short although the property is int, so a reference above 32767 throws
-            // OverflowException.
-            this.Reference = paradoxRecord.DataValues[2] != DBNull.Value ? Convert.ToInt16(paradoxRecord.DataValues[2]) : 0;
+            this.Reference = paradoxRecord.DataValues[2] != DBNull.Value ? Convert.ToInt32(paradoxRecord.DataValues[2]) : 0;
             this.Emulation = paradoxRecord.DataValues[3] != DBNull.Value ? Convert.ToInt32(paradoxRecord.DataValues[3]) : 0;
             this.TypeNumber = paradoxRecord.DataValues[4] != DBNull.Value ? Convert.ToString(paradoxRecord.DataValues[4]) : string.Empty;
             this.Category = paradoxRecord.DataValues[5] != DBNull.Value ? Convert.ToString(paradoxRecord.DataValues[5]) : string.Empty;

@@ -22,9 +22,7 @@ namespace C4Importer.Helpers.DatabaseObjectsModels.Records
         {
             this.MapIdx = paradoxRecord.DataValues[0] != DBNull.Value ? Convert.ToInt32(paradoxRecord.DataValues[0]) : 0;
             this.PanelNo = paradoxRecord.DataValues[1] != DBNull.Value ? Convert.ToInt16(paradoxRecord.DataValues[1]) : (short) 0;
-            // Converted through short although the property is int, so values above 32767 throw
-            // instead of fitting.
-            this.OutputNumber = paradoxRecord.DataValues[2] != DBNull.Value ? Convert.ToInt16(paradoxRecord.DataValues[2]) : 0;
+            this.OutputNumber = paradoxRecord.DataValues[2] != DBNull.Value ? Convert.ToInt32(paradoxRecord.DataValues[2]) : 0;
             this.InputNumber = paradoxRecord.DataValues[3] != DBNull.Value ? Convert.ToInt16(paradoxRecord.DataValues[3]) : (short) 0;
             this.SourcePanel = paradoxRecord.DataValues[4] != DBNull.Value ? Convert.ToInt16(paradoxRecord.DataValues[4]) : (short) 0;
             this.InputGroup = paradoxRecord.DataValues[5] != DBNull.Value ? Convert.ToInt16(paradoxRecord.DataValues[5]) : (short) 0;

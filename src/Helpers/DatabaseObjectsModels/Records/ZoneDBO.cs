@@ -16,9 +16,7 @@ namespace C4Importer.Helpers.DatabaseObjectsModels.Records
 
         public ZoneDBO(ParadoxRecord paradoxRecord)
         {
-            // Converted to short before widening, so an index above 32767 throws
-            // OverflowException.
-            this.ZoneIdx = paradoxRecord.DataValues[0] != DBNull.Value ? Convert.ToInt16(paradoxRecord.DataValues[0]) : 0;
+            this.ZoneIdx = paradoxRecord.DataValues[0] != DBNull.Value ? Convert.ToInt32(paradoxRecord.DataValues[0]) : 0;
             this.PanelNo = paradoxRecord.DataValues[1] != DBNull.Value ? Convert.ToInt16(paradoxRecord.DataValues[1]) : (short) 0;
             this.ZoneNo = paradoxRecord.DataValues[2] != DBNull.Value ? Convert.ToInt16(paradoxRecord.DataValues[2]) : (short) 0;
             this.ZoneMessage = paradoxRecord.DataValues[3] != DBNull.Value ? Convert.ToString(paradoxRecord.DataValues[3]) : string.Empty;
