@@ -5,11 +5,8 @@ namespace C4Importer.Providers.Paradox
     /// </summary>
     public class ParadoxPrimaryKey : ParadoxFile
     {
-        private readonly ParadoxTable table;
-
         public ParadoxPrimaryKey(ParadoxTable table, string fileName) : base(fileName)
         {
-            this.table = table;
         }
     }
 }
