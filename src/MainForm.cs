@@ -11,7 +11,7 @@ namespace C4Importer
         public MainForm()
         {
             InitializeComponent();
-            ViewManager.GetMainPanel(mainPanel);
+            ViewManager.SetMainPanel(mainPanel);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace C4Importer.UserControls
         public static AboutControl AboutControl { get; private set; }
 
         /// <summary>
-        /// Pages exist before any panel is attached, so GetMainPanel can show StartControl straight
+        /// Pages exist before any panel is attached, so SetMainPanel can show StartControl straight
         /// away.
         /// </summary>
         static ViewManager()
@@ -35,7 +35,7 @@ namespace C4Importer.UserControls
         /// <summary>
         /// Must be called before GetNextControl or GetPreviousControl, which use MainPanel.
         /// </summary>
-        public static void GetMainPanel(Panel panel)
+        public static void SetMainPanel(Panel panel)
         {
             MainPanel = panel;
             MainPanel.Controls.Add(StartControl);

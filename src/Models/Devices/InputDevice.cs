@@ -99,12 +99,12 @@ namespace C4Importer.Models.Devices
                     foreach (ParadoxRecord record in linesTable.Enumerate())
                     {
                         int panelNumber = Convert.ToInt32(record.DataValues[0]);
-                        int loopnumber = Convert.ToInt32(record.DataValues[1]);
+                        int loopNumber = Convert.ToInt32(record.DataValues[1]);
                         int hardwareAddress = Convert.ToInt32(record.DataValues[2]);
                         object unit = record.DataValues[4];
                         // A matching Lines row whose unit column is null also marks the input
                         // invalid.
-                        if (panelNumber == SourcePanel && loopnumber == InputGroup && hardwareAddress == HardwareAddress && unit == DBNull.Value)
+                        if (panelNumber == SourcePanel && loopNumber == InputGroup && hardwareAddress == HardwareAddress && unit == DBNull.Value)
                         {
                             TreeNode.ForeColor = Color.DarkRed;
                             isValid = false;
@@ -149,7 +149,7 @@ namespace C4Importer.Models.Devices
                     SetDefaultName();
                 }
 
-                //look in SysNames for names of spesific Inputs
+                //look in SysNames for names of specific Inputs
                 ParadoxTable sysNamesTable = new ParadoxTable(Settings.Default.PlannerInstallationPath, "SysNames");
                 foreach (ParadoxRecord record in sysNamesTable.Enumerate())
                 {

@@ -133,8 +133,8 @@ namespace C4Importer.Models.Devices
                 break;
             }
 
-            var lineTextRecords2 = lineTextTable.LineTextRecords.FindAll(lineText => lineText.LineNo == OutputGroup && lineText.LineNo < 9);
-            foreach (LineTextDBO lineTextRecord in lineTextRecords2)
+            var loopLineTextRecords = lineTextTable.LineTextRecords.FindAll(lineText => lineText.LineNo == OutputGroup && lineText.LineNo < 9);
+            foreach (LineTextDBO lineTextRecord in loopLineTextRecords)
             {
                 // For example, group 4 and address 7 give point "4007".
                 DeviceName = "Output: Panel " + TargetPanel + " Point: " + (1000 * OutputGroup + HardwareAddress).ToString("000");
@@ -147,15 +147,15 @@ namespace C4Importer.Models.Devices
                 DeviceName = "Output: " + typeof(OutputDevice).Name + " " + HardwareAddress.ToString("000");
             }
 
-            //look in SysNames for names of spesific Inputs
+            //look in SysNames for names of specific Outputs
             SysNamesTableDBO sysNamesTable = new SysNamesTableDBO(new ParadoxTable(Settings.Default.PlannerInstallationPath, "SysNames"));
 
             var sysNameRecords = sysNamesTable.SysNameRecords.FindAll(sysName => sysName.AddrGroup == OutputGroup && sysName.Address == HardwareAddress && sysName.PanelFamily == PanelType);
-            foreach (SysNameDBO neames in sysNameRecords)
+            foreach (SysNameDBO sysName in sysNameRecords)
             {
-                if (!DeviceName.Contains(neames.Name))
+                if (!DeviceName.Contains(sysName.Name))
                 {
-                    DeviceName += ": " + neames.Name;
+                    DeviceName += ": " + sysName.Name;
                 }
             }
         }

@@ -166,7 +166,7 @@ namespace C4Importer.Models.Devices
 
             // The order matters. Zone-0 inputs must be added before AddZeroZoneToZonesList checks
             // whether zone 0 has any devices.
-            AssingLineInputsToZone(lineInputs);
+            AssignLineInputsToZone(lineInputs);
             AssignLineInputsToZoneZero(systemInputsZero);
             AssignInputsToPanel(systemInputs);
             AddZeroZoneToZonesList();
@@ -195,7 +195,7 @@ namespace C4Importer.Models.Devices
             }
         }
 
-        private void AssingLineInputsToZone(List<InputDBO> lineInputs)
+        private void AssignLineInputsToZone(List<InputDBO> lineInputs)
         {
             foreach (var input in lineInputs)
             {

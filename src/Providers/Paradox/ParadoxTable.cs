@@ -13,24 +13,24 @@ namespace C4Importer.Providers.Paradox
 			// Only this table's own files, such as ORDERS.PX for ORDERS, and not those of ORDERS2.
 			var files = Directory.GetFiles(dbPath, tableName + ".*");
 
-			foreach (var extension in files)
+			foreach (var fileName in files)
 			{
-				if (Path.GetFileName(extension) == tableName + ".db")
+				if (Path.GetFileName(fileName) == tableName + ".db")
 					continue;
 
 				// Also accepts names like ORDERS.PX.001, where .PX comes before a further
 				// extension.
-				if (Path.GetFileNameWithoutExtension(extension).EndsWith(".PX", StringComparison.InvariantCultureIgnoreCase) ||
-					Path.GetExtension(extension).Equals(".PX", StringComparison.InvariantCultureIgnoreCase))
+				if (Path.GetFileNameWithoutExtension(fileName).EndsWith(".PX", StringComparison.InvariantCultureIgnoreCase) ||
+					Path.GetExtension(fileName).Equals(".PX", StringComparison.InvariantCultureIgnoreCase))
 				{
-					PrimaryKeyIndex = new ParadoxPrimaryKey(this, extension);
+					PrimaryKeyIndex = new ParadoxPrimaryKey(this, fileName);
 					continue;
 				}
 				else
 				{
-					if (Path.GetFileNameWithoutExtension(extension).EndsWith(".MB", StringComparison.InvariantCultureIgnoreCase) ||
-					Path.GetExtension(extension).Equals(".MB", StringComparison.InvariantCultureIgnoreCase))
-						BlobFile = new ParadoxBlobFile(extension);
+					if (Path.GetFileNameWithoutExtension(fileName).EndsWith(".MB", StringComparison.InvariantCultureIgnoreCase) ||
+					Path.GetExtension(fileName).Equals(".MB", StringComparison.InvariantCultureIgnoreCase))
+						BlobFile = new ParadoxBlobFile(fileName);
 				}
 			}
 		}

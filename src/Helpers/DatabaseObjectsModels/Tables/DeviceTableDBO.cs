@@ -12,18 +12,18 @@ namespace C4Importer.Helpers.DatabaseObjectsModels.Tables
         /// With a null table, Devices stays null instead of empty, so callers that enumerate it
         /// would throw.
         /// </summary>
-        public DeviceTableDBO(ParadoxTable panelsParadoxTable)
+        public DeviceTableDBO(ParadoxTable devicesParadoxTable)
         {
-            if (panelsParadoxTable == null)
+            if (devicesParadoxTable == null)
             {
                 return;
             }
 
             Devices = new List<DeviceDBO>();
 
-            foreach (var panelRecords in panelsParadoxTable.Enumerate())
+            foreach (var deviceRecords in devicesParadoxTable.Enumerate())
             {
-                Devices.Add(new DeviceDBO(panelRecords));
+                Devices.Add(new DeviceDBO(deviceRecords));
             }
         }
     }

@@ -12,16 +12,16 @@ namespace C4Importer.Helpers.DatabaseObjectsModels.Tables
         /// With a null table, Lines stays null. Every row is loaded, and the callers filter by
         /// panel themselves.
         /// </summary>
-        public LinesTableDBO(ParadoxTable panelsParadoxTable)
+        public LinesTableDBO(ParadoxTable linesParadoxTable)
         {
-            if (panelsParadoxTable == null)
+            if (linesParadoxTable == null)
             {
                 return;
             }
 
             Lines = new List<LineDBO>();
 
-            foreach (var lineRecords in panelsParadoxTable.Enumerate())
+            foreach (var lineRecords in linesParadoxTable.Enumerate())
             {
                 Lines.Add(new LineDBO(lineRecords));
             }
