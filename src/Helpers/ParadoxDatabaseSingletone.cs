@@ -17,7 +17,7 @@ namespace C4Importer.Helpers
             {
                 if (_inputsTableDBO == null)
                 {
-                    _inputsTableDBO = new InputTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, "InIoMap"));
+                    _inputsTableDBO = new InputTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, Globals.ParadoxDbInputsTableName));
 
                     return _inputsTableDBO;
                 }

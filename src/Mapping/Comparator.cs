@@ -3,6 +3,7 @@ using System.Linq;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
+using C4Importer.Helpers;
 
 namespace C4Importer.Mapping
 {
@@ -38,7 +39,7 @@ namespace C4Importer.Mapping
                 }
             }
 
-            return Guid.Parse("e0d60eeb-2e71-4a4e-a645-853b279d43e8"); // unknown category 
+            return Guid.Parse(Globals.UniversalDeviceCategoryGuid); // unknown category 
         }
 
         public static Guid GetC4CategoryByDeviceName(string DeviceName)
@@ -53,7 +54,7 @@ namespace C4Importer.Mapping
                  }
             }
 
-            return Guid.Parse("e0d60eeb-2e71-4a4e-a645-853b279d43e8");
+            return Guid.Parse(Globals.UniversalDeviceCategoryGuid);
         }
 
 
@@ -69,7 +70,7 @@ namespace C4Importer.Mapping
                 }
             }
 
-            return Guid.Parse("e0d60eeb-2e71-4a4e-a645-853b279d43e8");
+            return Guid.Parse(Globals.UniversalDeviceCategoryGuid);
         }
 
         public static Guid GetTypeGuid(string c4Device)
@@ -82,9 +83,7 @@ namespace C4Importer.Mapping
                 }
             }
 
-            // This fallback driver GUID is repeated in three methods and in GetTypeGuidByTypeCode;
-            // keep them the same.
-            return Guid.Parse("248D590A-10DE-411F-B3B5-2D9EBF6AB178");
+            return Guid.Parse(Globals.UniversalDeviceTypeGuid);
 
         }
 
@@ -98,7 +97,7 @@ namespace C4Importer.Mapping
                 }
             }
 
-            return Guid.Parse("248D590A-10DE-411F-B3B5-2D9EBF6AB178");
+            return Guid.Parse(Globals.UniversalDeviceTypeGuid);
         }
 
 
@@ -114,7 +113,7 @@ namespace C4Importer.Mapping
                 }
             }
 
-            return Guid.Parse("248D590A-10DE-411F-B3B5-2D9EBF6AB178");
+            return Guid.Parse(Globals.UniversalDeviceTypeGuid);
         }
 
         public static string GetC4DeviceNameByTypeCode(string TypeCode)

@@ -1,4 +1,5 @@
 using C4Importer.Enumerations;
+using C4Importer.Helpers;
 using C4Importer.Helpers.DatabaseObjectsModels.Tables;
 using C4Importer.Mapping;
 using C4Importer.Providers.Paradox;
@@ -77,7 +78,7 @@ namespace C4Importer.Models.Devices
 
         private void GetPanelsFromPlanner()
         {
-            PanelsTableDBO panelsTable = new PanelsTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, "Panels"));
+            PanelsTableDBO panelsTable = new PanelsTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, Globals.ParadoxDbPanelsTableName));
             // Planning projects give no tag, so null is passed.
             panelsTable.Panels.ForEach(p => Panels.Add(new Panel(p.PanelName, p.PanelNo, Id, null)));
         }

@@ -1,3 +1,4 @@
+using C4Importer.Helpers;
 using C4Importer.Helpers.DatabaseObjectsModels.Tables;
 using C4Importer.Mapping;
 using C4Importer.Providers.Paradox;
@@ -84,7 +85,7 @@ namespace C4Importer.Models.Devices
 
         private void InitializeTypeCode()
         {
-            DeviceTableDBO devicesTable = new DeviceTableDBO(new ParadoxTable(Settings.Default.PlannerInstallationPath, "Device"));
+            DeviceTableDBO devicesTable = new DeviceTableDBO(new ParadoxTable(Settings.Default.PlannerInstallationPath, Globals.ParadoxDbDeviceTableName));
             // Index 0 is excluded so that unassigned rows are never matched.
             Helpers.DatabaseObjectsModels.Records.DeviceDBO device = devicesTable.Devices.FirstOrDefault(x => x.DeviceIndex != 0 && x.DeviceIndex == DeviceIndex);
             if (device != null)

@@ -1,4 +1,5 @@
 using C4Importer.Enumerations;
+using C4Importer.Helpers;
 using C4Importer.Mapping;
 using C4Importer.Providers.Paradox;
 using System;
@@ -95,7 +96,7 @@ namespace C4Importer.Models.Devices
                 }
                 else
                 {
-                    ParadoxTable linesTable = new ParadoxTable(Settings.Default.PlannerProjectPath, "Lines");
+                    ParadoxTable linesTable = new ParadoxTable(Settings.Default.PlannerProjectPath, Globals.ParadoxDbLinesTableName);
                     foreach (ParadoxRecord record in linesTable.Enumerate())
                     {
                         int panelNumber = Convert.ToInt32(record.DataValues[0]);
@@ -123,7 +124,7 @@ namespace C4Importer.Models.Devices
             else
             {
                 //look in LineText for InputName
-                ParadoxTable lineTextTable = new ParadoxTable(Settings.Default.PlannerInstallationPath, "LineText");
+                ParadoxTable lineTextTable = new ParadoxTable(Settings.Default.PlannerInstallationPath, Globals.ParadoxDbLineTextTableName);
                 foreach (ParadoxRecord record in lineTextTable.Enumerate())
                 {
 
@@ -150,7 +151,7 @@ namespace C4Importer.Models.Devices
                 }
 
                 //look in SysNames for names of specific Inputs
-                ParadoxTable sysNamesTable = new ParadoxTable(Settings.Default.PlannerInstallationPath, "SysNames");
+                ParadoxTable sysNamesTable = new ParadoxTable(Settings.Default.PlannerInstallationPath, Globals.ParadoxDbSysNamesTableName);
                 foreach (ParadoxRecord record in sysNamesTable.Enumerate())
                 {
                     // Every matching SysNames row for this panel type is appended unless the name

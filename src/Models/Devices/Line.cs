@@ -1,4 +1,5 @@
 using C4Importer.Enumerations;
+using C4Importer.Helpers;
 using C4Importer.Helpers.DatabaseObjectsModels.Tables;
 using C4Importer.Mapping;
 using C4Importer.Providers.Paradox;
@@ -60,7 +61,7 @@ namespace C4Importer.Models.Devices
 
         private void GetDevicesFromPlanner()
         {
-            LinesTableDBO linesTable = new LinesTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, "Lines"));
+            LinesTableDBO linesTable = new LinesTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, Globals.ParadoxDbLinesTableName));
             // Rows with device index 0 or a non-zero zone are skipped, and only rows for this
             // panel and line are kept.
             List<Helpers.DatabaseObjectsModels.Records.LineDBO> lineDevices = linesTable.Lines.FindAll(l => l.DeviceIndex != 0 && l.Zone == 0 && l.PanelNo == PanelNumber && l.LineNo == HardwareAddress);

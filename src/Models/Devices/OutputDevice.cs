@@ -1,5 +1,6 @@
 using C4Importer.Enumerations;
 using C4Importer.Helpers.DatabaseObjectsModels.Records;
+using C4Importer.Helpers;
 using C4Importer.Helpers.DatabaseObjectsModels.Tables;
 using C4Importer.Mapping;
 using C4Importer.Providers.Paradox;
@@ -107,7 +108,7 @@ namespace C4Importer.Models.Devices
                 else
                 {
                     LinesTableDBO linesTable =
-                        new LinesTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, "Lines"));
+                        new LinesTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, Globals.ParadoxDbLinesTableName));
                     // A Lines row at this address with device index 0 marks the output invalid.
                     var lines = linesTable.Lines.FindAll(lineRecord => lineRecord.PanelNo == TargetPanel && lineRecord.LineNo == OutputGroup && lineRecord.Address == HardwareAddress && lineRecord.DeviceIndex == 0);
                     foreach (LineDBO record in lines)
@@ -123,7 +124,7 @@ namespace C4Importer.Models.Devices
         private void InitializeName()
         {
             //look in LineText for OutputName
-            LineTextTableDBO lineTextTable = new LineTextTableDBO(new ParadoxTable(Settings.Default.PlannerInstallationPath, "LineText"));
+            LineTextTableDBO lineTextTable = new LineTextTableDBO(new ParadoxTable(Settings.Default.PlannerInstallationPath, Globals.ParadoxDbLineTextTableName));
 
             // The first LineText row of a group above 8 supplies the line name.
             var lineTextRecords = lineTextTable.LineTextRecords.FindAll(lineText => lineText.LineNo == OutputGroup && lineText.LineNo > 8);
@@ -148,7 +149,7 @@ namespace C4Importer.Models.Devices
             }
 
             //look in SysNames for names of specific Outputs
-            SysNamesTableDBO sysNamesTable = new SysNamesTableDBO(new ParadoxTable(Settings.Default.PlannerInstallationPath, "SysNames"));
+            SysNamesTableDBO sysNamesTable = new SysNamesTableDBO(new ParadoxTable(Settings.Default.PlannerInstallationPath, Globals.ParadoxDbSysNamesTableName));
 
             var sysNameRecords = sysNamesTable.SysNameRecords.FindAll(sysName => sysName.AddrGroup == OutputGroup && sysName.Address == HardwareAddress && sysName.PanelFamily == PanelType);
             foreach (SysNameDBO sysName in sysNameRecords)
@@ -162,7 +163,7 @@ namespace C4Importer.Models.Devices
 
         private void InitializeDescription()
         {
-            LineTextTableDBO lineTextTable = new LineTextTableDBO(new ParadoxTable(Settings.Default.PlannerInstallationPath, "LineText"));
+            LineTextTableDBO lineTextTable = new LineTextTableDBO(new ParadoxTable(Settings.Default.PlannerInstallationPath, Globals.ParadoxDbLineTextTableName));
             // When several rows match, the last one's line name is kept.
             var records = lineTextTable.LineTextRecords.FindAll(lineText => lineText.LineNo == OutputGroup);
             foreach (LineTextDBO lineTextRecord in records)

@@ -104,7 +104,7 @@ namespace C4Importer.Models.Devices
         {
             // Reads the whole Panels table on every call. FirstOrDefault returns null when no row
             // matches this panel number, and the dereference then throws.
-            var panelsTable = new PanelsTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, "Panels"));
+            var panelsTable = new PanelsTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, Globals.ParadoxDbPanelsTableName));
             PanelType = panelsTable.Panels
                 .FirstOrDefault(x => x.PanelNo == PanelNumber)
                 .PanelFamily;
@@ -132,8 +132,8 @@ namespace C4Importer.Models.Devices
         /// </summary>
         public void GetOutputsFromPlanner()
         {
-            var outputTable = new OutputsTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, "OutIoMap"));
-            var hardwareTable = new HardwareTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, "Hardware"));
+            var outputTable = new OutputsTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, Globals.ParadoxDbOutputsTableName));
+            var hardwareTable = new HardwareTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, Globals.ParadoxDbHardwareTableName));
             var lineOutputs = outputTable.Outputs.FindAll(x => x.PanelNo == PanelNumber && x.OutputGroup > 0 && x.OutputGroup <= 4);
             var systemIOs = outputTable.Outputs.FindAll(x => x.PanelNo == PanelNumber && x.OutputGroup == 10);
             var hwIOs = hardwareTable.HardwareOutputs.FindAll(x => x.PanelNo == PanelNumber);
@@ -144,7 +144,7 @@ namespace C4Importer.Models.Devices
 
         public void GetInputsFromPlanner()
         {
-            var inputTable = new InputTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, "InIoMap"));
+            var inputTable = new InputTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, Globals.ParadoxDbInputsTableName));
             // Line inputs must be both read by this panel and sourced from it, so inputs mirrored
             // from other panels are left out.
             var lineInputs = inputTable.Inputs.FindAll(x => x.PanelNo == PanelNumber
@@ -300,7 +300,7 @@ namespace C4Importer.Models.Devices
 
         private void GetLinesFromPlanner()
         {
-            var linesTable = new LinesTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, "Lines"));
+            var linesTable = new LinesTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, Globals.ParadoxDbLinesTableName));
             // Rows with DeviceIndex 0 are skipped. A line is created once per distinct LineNo, no
             // matter how many device rows it has.
             var lines = linesTable.Lines.FindAll(line => line.PanelNo == PanelNumber && line.DeviceIndex > 0);
@@ -386,7 +386,7 @@ namespace C4Importer.Models.Devices
         /// </summary>
         private void GetZonesFromPlanner()
         {
-            var linesTable = new LinesTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, "Lines"));
+            var linesTable = new LinesTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, Globals.ParadoxDbLinesTableName));
 
             var linesWithZones =
                 linesTable.Lines.FindAll(x => x.Zone > 0 && x.PanelNo == PanelNumber)

@@ -42,7 +42,7 @@ namespace C4Importer.Models.Devices
 
         public void GetDevicesWithZonesFromPlanner()
         {
-            var linesTable = new LinesTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, "Lines"));
+            var linesTable = new LinesTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, Globals.ParadoxDbLinesTableName));
 
             var lines = linesTable.Lines.FindAll(line => line.PanelNo == PanelNumber && line.Zone == HardwareAddress);
 
@@ -116,7 +116,7 @@ namespace C4Importer.Models.Devices
 
         private string SetNameToZone()
         {
-            var zonesTable = new ZoneTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, "Zones"));
+            var zonesTable = new ZoneTableDBO(new ParadoxTable(Settings.Default.PlannerProjectPath, Globals.ParadoxDbZonesTextTableName));
 
             var zone = zonesTable.Zones.FirstOrDefault(
                 x => x.PanelNo == PanelNumber && x.ZoneNo == HardwareAddress);
