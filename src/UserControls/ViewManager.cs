@@ -48,13 +48,13 @@ namespace C4Importer.UserControls
             MainPanel.Controls.Clear();
             // Lookup is by Name, so each page's Name must equal the enum member's text. Find
             // returns the first match.
-            MainPanel.Controls.Add((UserControl)Controls.Find(x => x.Name == nextControl.ToString()));
+            MainPanel.Controls.Add(Controls.Find(x => x.Name == nextControl.ToString()));
         }
 
         public static void GetPreviousControl(UserControlsEnum previousControl)
         {
             MainPanel.Controls.Clear();
-            MainPanel.Controls.Add((UserControl)Controls.Find(x => x.Name == previousControl.ToString()));
+            MainPanel.Controls.Add(Controls.Find(x => x.Name == previousControl.ToString()));
         }
 
         public static UserControl CurrentView { get; private set; }

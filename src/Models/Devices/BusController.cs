@@ -54,8 +54,7 @@ namespace C4Importer.Models.Devices
 
         private void GetPanelsFromMaestro()
         {
-            string fbConnectionString = Settings.Default.FbConnectionString;
-            FbConnection connection = new FbConnection(fbConnectionString);
+            FbConnection connection = new FbConnection(Settings.Default.FbConnectionString);
             // Rows with device reference 1 or 10 stand for panels; distinct removes duplicate rows
             // but one panel can still appear with differing descriptions or tags.
             FbCommand command = new FbCommand("SELECT distinct panel, description, tag FROM Tag WHERE deviceref = 1 or deviceref = 10", connection);

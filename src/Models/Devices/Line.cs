@@ -65,7 +65,7 @@ namespace C4Importer.Models.Devices
             // Rows with device index 0 or a non-zero zone are skipped, and only rows for this
             // panel and line are kept.
             List<Helpers.DatabaseObjectsModels.Records.LineDBO> lineDevices = linesTable.Lines.FindAll(l => l.DeviceIndex != 0 && l.Zone == 0 && l.PanelNo == PanelNumber && l.LineNo == HardwareAddress);
-            lineDevices.ForEach(d => Devices.Add(new Device((int)d.DeviceIndex, (int)d.Address, Id, d.DeviceMessage, HardwareAddress)));
+            lineDevices.ForEach(d => Devices.Add(new Device(d.DeviceIndex, d.Address, Id, d.DeviceMessage, HardwareAddress)));
         }
 
         private void GetDevicesFromMaestro()

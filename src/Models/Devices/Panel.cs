@@ -12,7 +12,6 @@ namespace C4Importer.Models.Devices
     using C4Importer.Mapping;
     using C4Importer.Providers.Paradox;
     using FirebirdSql.Data.FirebirdClient;
-    using Devices;
 
     /// <summary>
     /// A control panel in the imported tree. It owns its lines, zones and panel-level inputs and
@@ -398,7 +397,7 @@ namespace C4Importer.Models.Devices
 
             foreach (var line in linesWithoutZones)
             {
-                ZeroZone.Devices.Add(new Device((int)line.DeviceIndex, (int)line.Address, ZeroZone.Id, line.DeviceMessage, (int)line.LineNo));
+                ZeroZone.Devices.Add(new Device(line.DeviceIndex, line.Address, ZeroZone.Id, line.DeviceMessage, line.LineNo));
             }
 
             // This runs before the numbered zones are added, so zone 0 comes first in Zones when
@@ -407,7 +406,7 @@ namespace C4Importer.Models.Devices
 
             foreach (var line in linesWithZones)
             {
-                var zone = new Zone((int)line.Zone, Id, PanelNumber, line.DeviceMessage);
+                var zone = new Zone(line.Zone, Id, PanelNumber, line.DeviceMessage);
 
                 zone.GetDevicesWithZonesFromPlanner();
                 Zones.Add(zone);

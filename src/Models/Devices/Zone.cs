@@ -11,7 +11,6 @@ namespace C4Importer.Models.Devices
     using C4Importer.Mapping;
     using C4Importer.Providers.Paradox;
     using FirebirdSql.Data.FirebirdClient;
-    using Devices;
 
     /// <summary>
     /// A zone node under a panel. Devices holds generic nodes, so devices, inputs and outputs can
@@ -48,7 +47,7 @@ namespace C4Importer.Models.Devices
 
             foreach (var line in lines)
             {
-                Devices.Add(new Device((int)line.DeviceIndex, (int)line.Address, (int)line.Zone, Id, line.DeviceMessage, (int)line.LineNo));
+                Devices.Add(new Device(line.DeviceIndex, line.Address, line.Zone, Id, line.DeviceMessage, line.LineNo));
             }
         }
 

@@ -17,7 +17,6 @@ namespace C4Importer.Helpers.DatabaseObjectsModels.Records
             // Columns 0 and 2 to 5 have no DBNull check; a null there yields 0 through Convert
             // rather than the default.
             this.OutputNumber = Convert.ToInt32(paradoxRecord.DataValues[0]);
-            this.PanelNo = 0;
             // Only the panel number falls back explicitly on DBNull.
             this.PanelNo = paradoxRecord.DataValues[1] != DBNull.Value ? Convert.ToInt16(paradoxRecord.DataValues[1]) : (short) 0;
             this.TargetPanel = Convert.ToInt16(paradoxRecord.DataValues[2]);
