@@ -15,9 +15,9 @@ namespace C4Importer.Models
             // An empty model still yields an envelope with an empty Data list.
             Data = new  List<ImpExpEnvelopeDataDeviceImportExport>();
             foreach (C4Importer.Models.Devices.Node node in model)
-	    {
+            {
                 Data.Add(new ImpExpEnvelopeDataDeviceImportExport(node));
-	    }
+            }
             Version = "2";
             ImpExpType = "Devices";
             // ToShortDateString uses the current culture, so the timestamp text depends on the

@@ -491,14 +491,14 @@ namespace C4Importer.Models.Devices
             if (!string.IsNullOrEmpty(panelName))
             {
                 name += panelName;
-}
-else
-{
-    name = "Unnamed " + typeof(Panel).Name + " " + PanelNumber;
-}
+            }
+            else
+            {
+                name = "Unnamed " + typeof(Panel).Name + " " + PanelNumber;
+            }
 
-return name;
-}
+            return name;
+        }
 
         #endregion
     }
