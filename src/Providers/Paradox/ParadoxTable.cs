@@ -24,7 +24,6 @@ namespace C4Importer.Providers.Paradox
 					Path.GetExtension(fileName).Equals(".PX", StringComparison.InvariantCultureIgnoreCase))
 				{
 					PrimaryKeyIndex = new ParadoxPrimaryKey(this, fileName);
-					continue;
 				}
 				else
 				{
