@@ -145,10 +145,7 @@ namespace C4Importer.Models.Devices
                 }
 
                 // Without a LineText row the SysNames names are appended to the default name.
-                if (DeviceName == null)
-                {
-                    SetDefaultName();
-                }
+                SetDefaultName();
 
                 //look in SysNames for names of specific Inputs
                 ParadoxTable sysNamesTable = new ParadoxTable(Settings.Default.PlannerInstallationPath, Globals.ParadoxDbSysNamesTableName);
